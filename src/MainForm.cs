@@ -60,7 +60,8 @@ namespace Nails {
                             // rounds height to 0), and the Bitmap constructor then throws; the
                             // catch below records the file as failed.
                             resized = new Bitmap(w, h, PixelFormat.Format24bppRgb);
-                            resized.Palette = i.Palette;
+                            // A non-indexed source has an empty palette, which GDI+ refuses to set.
+                            if(i.Palette.Entries.Length != 0) resized.Palette = i.Palette;
                             using(Graphics g = Graphics.FromImage(resized)) {
                                 // SourceCopy writes source pixels straight over the blank bitmap
                                 // instead of blending with it.

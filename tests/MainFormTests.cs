@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Nails.Tests {
+    public class MainFormTests : IDisposable {
+        readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+
+        public void Dispose() {
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void ProgramStartsAndShowsMainWindow() {
+            bool shown = false;
+            using(var timer = new Timer { Interval = 50 }) {
+                timer.Tick += (s, e) => {
+                    foreach(Form window in Application.OpenForms) {
+                        if(window is MainForm && window.Visible) {
+                            shown = true;
+                            window.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
+            }
+            Assert.True(shown);
+        }
+
+        [Fact]
+        public void HelpShowsSimpleHelp() {
+            using(var window = Ui.Open()) {
+                var box = Assert.Single(Ui.Click(window, "btnHelp"));
+                Assert.StartsWith("Simple Help: 1. Select the input files", box);
+            }
+        }
+
+        [Fact]
+        public void InputBrowsePutsChosenFilesAndFillsEmptyOutputDirectory() {
+            string a = Path.Combine(dir, "a.png"), b = Path.Combine(dir, "b.jpg");
+            File.WriteAllText(a, "");
+            File.WriteAllText(b, "");
+            Action<Form> choose = dialog => {
+                dialog.ActiveControl.Text = "\"" + a + "\" \"" + b + "\"";
+                dialog.AcceptButton.PerformClick();
+            };
+            using(var window = Ui.Open()) {
+                Ui.Click(window, "btnInputBrowse", choose);
+                Assert.Equal(a + "; " + b, Ui.Text(window, "txtInputFiles"));
+                Assert.Equal(dir, Ui.Text(window, "txtOutputDir"));
+
+                Ui.Type(window, "txtOutputDir", "/kept");
+                Ui.Click(window, "btnInputBrowse", choose);
+                Assert.Equal("/kept", Ui.Text(window, "txtOutputDir"));
+            }
+        }
+
+        [Fact]
+        public void OutputBrowsePutsChosenFolder() {
+            using(var window = Ui.Open()) {
+                Ui.Type(window, "txtInputFiles", Path.Combine(dir, "a.png"));
+                Ui.Click(window, "btnSelectOutputDir", dialog => dialog.AcceptButton.PerformClick());
+                Assert.Equal(dir, Ui.Text(window, "txtOutputDir"));
+            }
+        }
+    }
+}
