@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -21,7 +22,7 @@ namespace Nails.Tests {
         /// <summary>
         /// Fills in the window as a user would and clicks Go; returns the message boxes it showed.
         /// </summary>
-        System.Collections.Generic.List<string> Go(string inputFiles, string outputDir, string width, string height, string naming) {
+        List<string> Go(string inputFiles, string outputDir, string width, string height, string naming) {
             using(var window = Ui.Open()) {
                 Ui.Type(window, "txtInputFiles", inputFiles);
                 Ui.Type(window, "txtOutputDir", outputDir);
