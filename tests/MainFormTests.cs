@@ -14,19 +14,10 @@ namespace Nails.Tests {
         [Fact]
         public void ProgramStartsAndShowsMainWindow() {
             bool shown = false;
-            using(var timer = new Timer { Interval = 50 }) {
-                timer.Tick += (s, e) => {
-                    foreach(Form window in Application.OpenForms) {
-                        if(window is MainForm && window.Visible) {
-                            shown = true;
-                            window.Close();
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
-            }
+            Ui.Run(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null), null, window => {
+                shown = window is MainForm;
+                window.Close();
+            });
             Assert.True(shown);
         }
 

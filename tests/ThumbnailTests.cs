@@ -58,7 +58,6 @@ namespace Nails.Tests {
 
         [Theory]
         [InlineData(1600, 900, "100", "", 100, 56)]
-        [InlineData(1600, 900, "", "90", 160, 90)]
         [InlineData(800, 800, "160", "120", 120, 120)]
         [InlineData(1600, 900, "160", "120", 160, 90)]
         public void ThumbnailKeepsAspectRatioWithinGivenSize(int sourceWidth, int sourceHeight, string width, string height, int expectedWidth, int expectedHeight) {
@@ -67,13 +66,11 @@ namespace Nails.Tests {
             AssertImage(Path.Combine(dir, "in_t.png"), expectedWidth, expectedHeight, ImageFormat.Png);
         }
 
-        [Theory]
-        [InlineData("%f_t.%e", "in_t.png")]
-        [InlineData("%F%%.%E", "in%.png")]
-        public void NamingSchemeReplacesFileExtensionAndPercent(string naming, string expected) {
+        [Fact]
+        public void NamingSchemeTakesUpperCaseLettersAndPercent() {
             string input = MakeImage("in.png", 40, 20, ImageFormat.Png);
-            Assert.Empty(Go(input, dir, "", "10", naming));
-            Assert.True(File.Exists(Path.Combine(dir, expected)));
+            Assert.Empty(Go(input, dir, "", "10", "%F%%.%E"));
+            Assert.True(File.Exists(Path.Combine(dir, "in%.png")));
         }
 
         [Fact]

@@ -29,18 +29,25 @@ namespace Nails.Tests {
         /// Clicks a button; each dialog that opens meanwhile is handed once to answer.
         /// </summary>
         public static void Click(Form window, string button, Action<Form> answer) {
+            Run(() => ((Button)window.Controls[button]).PerformClick(), window, answer);
+        }
+
+        /// <summary>
+        /// Runs action; each window other than owner that opens meanwhile is handed once to answer.
+        /// </summary>
+        public static void Run(Action action, Form owner, Action<Form> answer) {
             var answered = new HashSet<Form>();
             using(var timer = new Timer { Interval = 50 }) {
                 timer.Tick += (s, e) => {
                     foreach(Form dialog in Application.OpenForms) {
-                        if(dialog != window && dialog.Visible && answered.Add(dialog)) {
+                        if(dialog != owner && dialog.Visible && answered.Add(dialog)) {
                             answer(dialog);
                             return;
                         }
                     }
                 };
                 timer.Start();
-                ((Button)window.Controls[button]).PerformClick();
+                action();
             }
         }
 
