@@ -25,7 +25,7 @@ namespace Nails {
             var failedFiles = new List<KeyValuePair<string, Exception>>();
             // Zero when height is blank; then width must be nonzero and the height test below
             // never reads this value.
-            double idealAspectRatio = (height == 0) ? 0 : (double)width / (double)height;
+            double idealAspectRatio = (height == 0) ? 0 : (double)width / height;
             progress.Value = 0;
             progress.Maximum = inputFiles.Length;
 
@@ -38,7 +38,7 @@ namespace Nails {
                             int w, h;
                             // A 0-pixel dimension in the source would make this ratio infinity or
                             // NaN.
-                            double originalAspectRatio = (double)i.Width / (double)i.Height;
+                            double originalAspectRatio = (double)i.Width / i.Height;
                             
                             // Height governs when width is blank, or when the source is narrower
                             // than the requested box, so the result fits inside both limits.
